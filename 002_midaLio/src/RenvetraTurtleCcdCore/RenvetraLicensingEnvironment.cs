@@ -55,7 +55,7 @@ namespace midaLio
         {
           
             bool result = isValid == true && LicenceManager2.GetInstance().GetLicenceStatus() != LicenceStatus.LicenceRevoked && LicenceManager2.GetInstance().GetLicenceStatus() != LicenceStatus.LicenceExpired;
-            bool result2 = LicenceManager2.GetInstance().GetLicenceStatus() == LicenceStatus.LicenceOK || IsTrial() ? true : result;
+            bool result2 = LicenceManager2.GetInstance().GetLicenceStatus() == LicenceStatus.Valid || IsTrial() ? true : result;
             if (LicenceManager2.AllowsMultipleInstances()) {
                 bool localTwoDayTrialValid =  LicenceManager2.GetInstance().HasSlot() && LicenceManager2.GetInstance().IsOverLimit();
                 return result2 && GetGraceDays() <= LicenceManager2.GetInstance().GetLicenceCount() && !localTwoDayTrialValid;
@@ -102,7 +102,7 @@ namespace midaLio
             LicenceManager2.GetInstance().HandleLicenceStatus(null);
             
             var thisLicence = LicenceManager2.GetInstance().GetLicenceStatus();
-            if (thisLicence == LicenceStatus.LicenceOK) { return; }        // Ignore if the system is already licenced
+            if (thisLicence == LicenceStatus.Valid) { return; }        // Ignore if the system is already licenced
             if (thisLicence == LicenceStatus.LicenceRevoked)
             {
                 LogHelper.LogError(LicenceManager2.GetProductId(), "ApplyOfflineKey", "Offline key verification failed - Licence is revoked", new object[0]);
@@ -186,7 +186,7 @@ namespace midaLio
             logIfDebug(String.Format("Zenvatix Debug:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
-        public static void LogDebugIf(bool logIfDebug,string callingClass, string status, string message, object[] args) // Used to pass to log if first bool is set to true 
+        public static void LogDebugIf(bool logIfDebug,string callingClass, string status, string message, params object[] args) // Used to pass to log if first bool is set to true 
         {
             if (logIfDebug == true) // Only pass to log if first argument is true
             {
@@ -195,7 +195,7 @@ namespace midaLio
             }
         }
 
-        public static void LogError(string callingClass, string status, string message, object[] args) // All messages pass to log for tracking and troubleshooting issues
+        public static void LogError(string callingClass, string status, string message, params object[] args) // All messages pass to log for tracking and troubleshooting issues
         {
             string fullStringOut = handlerSwitchArguments(message, args);
            ErrorLog.Error(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));
@@ -207,7 +207,7 @@ namespace midaLio
             ErrorLog.Warn(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
-        public static void LogNotice(string callingClass, string status, string message, object[] args) // Used to pass notifications to log 
+        public static void LogNotice(string callingClass, string status, string message, params object[] args) // Used to pass notifications to log 
         {
             string fullStringOut = handlerSwitchArguments(message, args);
             ErrorLog.Notice(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));

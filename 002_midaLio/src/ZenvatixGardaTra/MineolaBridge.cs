@@ -1,6 +1,7 @@
 namespace Zenvatix.SimplSharp.GardaTra
 {
     using Crestron.SimplSharp;
+    using midaLio;
     using System;
     using System.Collections.Generic;
     using System.Text;
@@ -697,8 +698,8 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         private void LicenceOnLicenceUpdated(object sender, ValidationResultArgs args)
         {
-            this.SetSigOut(this.LicenceState, (args.IsValid && !args.IsRevoked));
-            this.SetSigOut(this.TrialState, (args.IsRevoked));
+            this.SetSigOut(this.LicenceState, (args.IsValid() && !args.IsRevoked()));
+            this.SetSigOut(this.TrialState, (args.IsRevoked()));
         }
 
         #endregion //Licence

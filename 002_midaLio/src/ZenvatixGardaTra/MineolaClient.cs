@@ -1,6 +1,7 @@
 namespace Zenvatix.SimplSharp.GardaTra
 {
     using Crestron.SimplSharp;
+    using midaLio;
     using System;
     using System.Text;
     using Crestron.SimplSharp.CrestronSockets;

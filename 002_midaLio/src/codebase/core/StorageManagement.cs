@@ -310,7 +310,7 @@ namespace Zenvatix.SimplSharp
         }
         protected override void SetUlong(string key, ulong value)
         {
-            CrestronDataStore.CDS_ERROR error = CrestronDataStoreStatic.SetGlobalLongValue(key, value);
+            CrestronDataStore.CDS_ERROR error = CrestronDataStoreStatic.SetGlobalULongValue(key, value);
             if (error != CrestronDataStore.CDS_ERROR.CDS_SUCCESS)
             {
                 throw new Exception($"Failed to set ulong value in global storage: {error.ToString()}");

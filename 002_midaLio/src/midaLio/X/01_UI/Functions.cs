@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.Net.Http;
 
 namespace Zenvatix.SimplSharp
 {
