@@ -11,8 +11,7 @@ namespace Crestron.SimplSharp.CrestronSockets
         SOCKET_STATUS_WAITING,
         SOCKET_STATUS_CONNECTED,
         SOCKET_STATUS_CONNECT_FAILED,
-        SOCKET_STATUS_BROKEN_REMOTELY,
-        SOCKET_STATUS_BROKEN_LOCALLY
+        SOCKET_STATUS_BROKEN_REMOTELY
     }
 
     public delegate void TCPClientSocketStatusChangeEventHandler(TCPClient myTCPClient, SocketStatus clientSocketStatus);

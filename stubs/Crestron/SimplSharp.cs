@@ -86,7 +86,7 @@ namespace Crestron.SimplSharp
     {
         private readonly string value;
 
-        public SimplSharpString(string value)
+        private SimplSharpString(string value)
         {
             this.value = value ?? string.Empty;
         }

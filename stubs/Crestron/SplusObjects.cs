@@ -186,17 +186,31 @@ namespace Crestron.Logos.SplusObjects
         }
     }
 
-    public class DigitalInput
+    /// <summary>
+    /// An input signal, alone or at its 1-based index in an array.
+    /// </summary>
+    public abstract class InputSignal
     {
-        private readonly int arrayIndex;
+        protected InputSignal()
+        {
+        }
 
+        protected InputSignal(uint number, uint arrayBase)
+        {
+            this.ArrayIndex = (int)(number - arrayBase + 1);
+        }
+
+        protected int ArrayIndex { get; }
+    }
+
+    public class DigitalInput : InputSignal
+    {
         public DigitalInput(uint number, SplusObject owner)
         {
         }
 
-        public DigitalInput(uint number, uint arrayBase, SplusObject owner)
+        public DigitalInput(uint number, uint arrayBase, SplusObject owner) : base(number, arrayBase)
         {
-            this.arrayIndex = (int)(number - arrayBase + 1);
         }
 
         public List<InputChangeHandlerWrapper> OnDigitalPush { get; } = new List<InputChangeHandlerWrapper>();
@@ -214,22 +228,19 @@ namespace Crestron.Logos.SplusObjects
             if (high != this.Value)
             {
                 this.Value = high;
-                InputChangeHandlerWrapper.CallAll(high == 1 ? this.OnDigitalPush : this.OnDigitalRelease, this.arrayIndex);
+                InputChangeHandlerWrapper.CallAll(high == 1 ? this.OnDigitalPush : this.OnDigitalRelease, this.ArrayIndex);
             }
         }
     }
 
-    public class AnalogInput
+    public class AnalogInput : InputSignal
     {
-        private readonly int arrayIndex;
-
         public AnalogInput(uint number, SplusObject owner)
         {
         }
 
-        public AnalogInput(uint number, uint arrayBase, SplusObject owner)
+        public AnalogInput(uint number, uint arrayBase, SplusObject owner) : base(number, arrayBase)
         {
-            this.arrayIndex = (int)(number - arrayBase + 1);
         }
 
         public List<InputChangeHandlerWrapper> OnAnalogChange { get; } = new List<InputChangeHandlerWrapper>();
@@ -242,63 +253,48 @@ namespace Crestron.Logos.SplusObjects
         public void SetValue(ushort value)
         {
             this.UshortValue = value;
-            InputChangeHandlerWrapper.CallAll(this.OnAnalogChange, this.arrayIndex);
+            InputChangeHandlerWrapper.CallAll(this.OnAnalogChange, this.ArrayIndex);
         }
     }
 
-    public class DigitalOutput : IOutputSignal
+    /// <summary>
+    /// An output that holds a number: a change of it reaches the host, as a digital or analog signal's does.
+    /// </summary>
+    public abstract class NumberOutput : IOutputSignal
     {
         private ushort value;
 
+        public event Action<string> Changed;
+
+        public ushort Value
+        {
+            get
+            {
+                return this.value;
+            }
+
+            set
+            {
+                if (this.value != value)
+                {
+                    this.value = value;
+                    this.Changed?.Invoke(value.ToString());
+                }
+            }
+        }
+    }
+
+    public class DigitalOutput : NumberOutput
+    {
         public DigitalOutput(uint number, SplusObject owner)
         {
         }
-
-        public event Action<string> Changed;
-
-        public ushort Value
-        {
-            get
-            {
-                return this.value;
-            }
-
-            set
-            {
-                if (this.value != value)
-                {
-                    this.value = value;
-                    this.Changed?.Invoke(value.ToString());
-                }
-            }
-        }
     }
 
-    public class AnalogOutput : IOutputSignal
+    public class AnalogOutput : NumberOutput
     {
-        private ushort value;
-
         public AnalogOutput(uint number, SplusObject owner)
         {
-        }
-
-        public event Action<string> Changed;
-
-        public ushort Value
-        {
-            get
-            {
-                return this.value;
-            }
-
-            set
-            {
-                if (this.value != value)
-                {
-                    this.value = value;
-                    this.Changed?.Invoke(value.ToString());
-                }
-            }
         }
     }
 
