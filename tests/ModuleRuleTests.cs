@@ -26,7 +26,7 @@ namespace GardaTra.Tests
         [Fact]
         public void AnEmptyIpAddressIsReportedThroughTheCatchHandler()
         {
-            var processor = new GardaTra.Example.Processor(string.Empty, this.Outputs.Enqueue);
+            new GardaTra.Example.Processor(string.Empty, this.Outputs.Enqueue);
             Assert.Contains("Error: Module GardaTra at line 515: System.FormatException", this.Log);
         }
 
