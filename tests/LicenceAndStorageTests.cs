@@ -92,7 +92,7 @@ namespace GardaTra.Tests
             Assert.Equal((prefix + "room", 40), (room.StoreKey, room.Volume));
 
             store.Clear(prefix + "string");
-            Assert.Null(store.Get<string>(prefix + "string"));
+            Assert.ThrowsAny<Exception>(() => store.Get<string>(prefix + "string"));
             Assert.ThrowsAny<Exception>(() => store.Clear(prefix + "string"));
             Assert.Throws<InvalidOperationException>(() => store.Set(prefix + "float", 1.5f));
             Assert.Throws<InvalidOperationException>(() => store.Set(prefix + "room", new Room(prefix + "room")));

@@ -720,8 +720,8 @@ namespace Zenvatix.SimplSharp.GardaTra
             {
                 this.mineolaDevice.SetConnectionStateHandler((ValidityChangedHandler)Delegate.Remove(this.mineolaDevice.GetConnectionStateHandler(), new ValidityChangedHandler(this.SetConnectionState)));
                 this.mineolaDevice.SetMessageHandler((ErrorHandler)Delegate.Remove(this.mineolaDevice.GetMessageHandler(), new ErrorHandler(this.ProcessMessage)));
-                this.mineolaDevice.SetSendGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetSendGuard(), new ValidationCheck(this.isLicencedShort)));
-                this.mineolaDevice.SetReceiveGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetReceiveGuard(), new ValidationCheck(this.isDebuggingShort)));
+                this.mineolaDevice.SetSendGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetSendGuard(), new ValidationCheck(this.isLicenced)));
+                this.mineolaDevice.SetReceiveGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetReceiveGuard(), new ValidationCheck(this.isDebugging)));
 
                 this.mineolaDevice.Dispose();
                 this.mineolaDevice = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Newtonsoft.Json;
 
 using Crestron.SimplSharp;
@@ -41,6 +42,17 @@ namespace Zenvatix.SimplSharp
         protected abstract T GetObject<T>(string key);
 
         public abstract void Clear(string key);
+
+        /// <summary>
+        /// Throws unless the read of <paramref name="key"/> from <paramref name="storage"/> storage succeeded.
+        /// </summary>
+        protected static void CheckRead(CrestronDataStore.CDS_ERROR error, string key, string storage)
+        {
+            if (error != CrestronDataStore.CDS_ERROR.CDS_SUCCESS)
+            {
+                throw new Exception($"Failed to get key {key} from {storage} storage: {error.ToString()}");
+            }
+        }
     }
     [JsonObject]
     public abstract class AStorableObject
@@ -120,37 +132,37 @@ namespace Zenvatix.SimplSharp
         protected override bool GetBool(string key)
         {
             bool value;
-            CrestronDataStoreStatic.GetGlobalBoolValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalBoolValue(key, out value), key, "global");
             return value;
         }
         protected override byte[] GetBytes(string key)
         {
             byte[] value;
-            CrestronDataStoreStatic.GetGlobalByteValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalByteValue(key, out value), key, "global");
             return value;
         }
         protected override double GetDouble(string key)
         {
             double value;
-            CrestronDataStoreStatic.GetGlobalDoubleValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalDoubleValue(key, out value), key, "global");
             return value;
         }
         protected override int GetInt(string key)
         {
             int value;
-            CrestronDataStoreStatic.GetGlobalIntValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalIntValue(key, out value), key, "global");
             return value;
         }
         protected override long GetLong(string key)
         {
             long value;
-            CrestronDataStoreStatic.GetGlobalLongValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalLongValue(key, out value), key, "global");
             return value;
         }
         protected override T GetObject<T>(string key)
         {
             string value;
-            CrestronDataStoreStatic.GetGlobalStringValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalStringValue(key, out value), key, "global");
             if (value != null)
             {
                 // Deserialize the JSON string back to the T type
@@ -164,19 +176,19 @@ namespace Zenvatix.SimplSharp
         protected override string GetString(string key)
         {
             string value;
-            CrestronDataStoreStatic.GetGlobalStringValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalStringValue(key, out value), key, "global");
             return value;
         }
         protected override uint GetUint(string key)
         {
             uint value;
-            CrestronDataStoreStatic.GetGlobalUintValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalUintValue(key, out value), key, "global");
             return value;
         }
         protected override ulong GetUlong(string key)
         {
             ulong value;
-            CrestronDataStoreStatic.GetGlobalULongValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetGlobalULongValue(key, out value), key, "global");
             return value;
         }
         protected DateTime GetDateTime(string key)
@@ -188,7 +200,7 @@ namespace Zenvatix.SimplSharp
             }
             else
             {
-                return DateTime.Parse(value);
+                return DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             }
         }
 
@@ -197,7 +209,11 @@ namespace Zenvatix.SimplSharp
         public void Set<T>(string key, T value)
         {
             var type = typeof(T);
-            if (type == typeof(System.Int32) || type == typeof(System.Int32?))
+            if (value == null && Nullable.GetUnderlyingType(type) != null)
+            {
+                this.Clear(key);
+            }
+            else if (type == typeof(System.Int32) || type == typeof(System.Int32?))
             {
                 SetInt(key, (int)(object)value);
             }
@@ -318,7 +334,7 @@ namespace Zenvatix.SimplSharp
         }
         protected void SetDateTime(string key, DateTime value)
         {
-            SetString(key, value.ToString());
+            SetString(key, value.ToString("o"));
         }
 
         // Wrapper for IStorageManager interface implementation.
@@ -385,37 +401,37 @@ namespace Zenvatix.SimplSharp
         protected override bool GetBool(string key)
         {
             bool value;
-            CrestronDataStoreStatic.GetLocalBoolValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalBoolValue(key, out value), key, "local");
             return value;
         }
         protected override byte[] GetBytes(string key)
         {
             byte[] value;
-            CrestronDataStoreStatic.GetLocalByteValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalByteValue(key, out value), key, "local");
             return value;
         }
         protected override double GetDouble(string key)
         {
             double value;
-            CrestronDataStoreStatic.GetLocalDoubleValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalDoubleValue(key, out value), key, "local");
             return value;
         }
         protected override int GetInt(string key)
         {
             int value;
-            CrestronDataStoreStatic.GetLocalIntValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalIntValue(key, out value), key, "local");
             return value;
         }
         protected override long GetLong(string key)
         {
             long value;
-            CrestronDataStoreStatic.GetLocalLongValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalLongValue(key, out value), key, "local");
             return value;
         }
         protected override T GetObject<T>(string key)
         {
             string value;
-            CrestronDataStoreStatic.GetLocalStringValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalStringValue(key, out value), key, "local");
             if (value != null)
             {
                 // Deserialize the JSON string back to the T type
@@ -429,19 +445,19 @@ namespace Zenvatix.SimplSharp
         protected override string GetString(string key)
         {
             string value;
-            CrestronDataStoreStatic.GetLocalStringValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalStringValue(key, out value), key, "local");
             return value;
         }
         protected override uint GetUint(string key)
         {
             uint value;
-            CrestronDataStoreStatic.GetLocalUintValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalUintValue(key, out value), key, "local");
             return value;
         }
         protected override ulong GetUlong(string key)
         {
             ulong value;
-            CrestronDataStoreStatic.GetLocalULongValue(key, out value);
+            CheckRead(CrestronDataStoreStatic.GetLocalULongValue(key, out value), key, "local");
             return value;
         }
         protected DateTime GetDateTime(string key)
@@ -453,7 +469,7 @@ namespace Zenvatix.SimplSharp
             }
             else
             {
-                return DateTime.Parse(value);
+                return DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             }
         }
 
@@ -462,7 +478,11 @@ namespace Zenvatix.SimplSharp
         public void Set<T>(string key, T value)
         {
             var type = typeof(T);
-            if (type == typeof(System.Int32) || type == typeof(System.Int32?))
+            if (value == null && Nullable.GetUnderlyingType(type) != null)
+            {
+                this.Clear(key);
+            }
+            else if (type == typeof(System.Int32) || type == typeof(System.Int32?))
             {
                 SetInt(key, (int)(object)value);
             }
@@ -583,7 +603,7 @@ namespace Zenvatix.SimplSharp
         }
         protected void SetDateTime(string key, DateTime value)
         {
-            SetString(key, value.ToString());
+            SetString(key, value.ToString("o"));
         }
 
         // Wrapper for IStorageManager interface implementation.
