@@ -124,7 +124,7 @@ namespace Zenvatix.SimplSharp
             }
             else if (type.IsSubclassOf(typeof(AStorableObject)))
             {
-                return (T)(object)GetObject<T>(key);
+                return GetObject<T>(key);
             }
             else
                 throw new Exception("Type not supported for global Crestron storage");
@@ -393,7 +393,7 @@ namespace Zenvatix.SimplSharp
             }
             else if (type.IsSubclassOf(typeof(AStorableObject)))
             {
-                return (T)(object)GetObject<T>(key);
+                return GetObject<T>(key);
             }
             else
                 throw new Exception("Type not supported for local Crestron storage");
