@@ -171,7 +171,7 @@ namespace midaLio
 
     internal static class LogHelper
         {
-        static private string handlerSwitchArguments(string fullString, object[] args)
+        static private string FormatMessage(string fullString, object[] args)
         {
             if (args.Length > 0)                   // Allows arguments to be passed along
             {
@@ -182,7 +182,7 @@ namespace midaLio
 
         public static void WriteDebug(Action<string> logIfDebug, string callingClass, string status, string message, object[] args)
         {
-            string fullStringOut = handlerSwitchArguments(message, args);
+            string fullStringOut = FormatMessage(message, args);
             logIfDebug(String.Format("Zenvatix Debug:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
@@ -190,26 +190,26 @@ namespace midaLio
         {
             if (logIfDebug == true) // Only pass to log if first argument is true
             {
-                string fullStringOut = handlerSwitchArguments(message, args);
+                string fullStringOut = FormatMessage(message, args);
                 ErrorLog.Notice(String.Format("Zenvatix Debug:{0} - {1}: {2}", callingClass, status, fullStringOut));
             }
         }
 
         public static void LogError(string callingClass, string status, string message, params object[] args) // All messages pass to log for tracking and troubleshooting issues
         {
-            string fullStringOut = handlerSwitchArguments(message, args);
+            string fullStringOut = FormatMessage(message, args);
            ErrorLog.Error(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
         public static void LogWarning(string callingClass, string status, string message, object[] args) // Used to pass warnings to log
         {
-            string fullStringOut = handlerSwitchArguments(message, args);
+            string fullStringOut = FormatMessage(message, args);
             ErrorLog.Warn(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
         public static void LogNotice(string callingClass, string status, string message, params object[] args) // Used to pass notifications to log 
         {
-            string fullStringOut = handlerSwitchArguments(message, args);
+            string fullStringOut = FormatMessage(message, args);
             ErrorLog.Notice(String.Format("Zenvatix:{0} - {1}: {2}", callingClass, status, fullStringOut));
         }
 
