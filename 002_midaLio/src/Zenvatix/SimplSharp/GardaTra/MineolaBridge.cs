@@ -1,6 +1,5 @@
 namespace Zenvatix.SimplSharp.GardaTra
 {
-    using Crestron.SimplSharp;
     using midaLio;
     using System;
     using System.Collections.Generic;
@@ -96,7 +95,7 @@ namespace Zenvatix.SimplSharp.GardaTra
             this.mineolaDevice.SetConnectionStateHandler(new ValidityChangedHandler(this.SetConnectionState));
             this.mineolaDevice.SetMessageHandler(new ErrorHandler(this.ProcessMessage));
             this.mineolaDevice.SetSendGuard(new ValidationCheck(this.isLicenced));
-            this.mineolaDevice.SetReceiveGuard(new ValidationCheck(this.isDebugging));
+            this.mineolaDevice.SetDebugCheck(new ValidationCheck(this.isDebugging));
             this.mineolaDevice.Connect();
         }
 
@@ -502,16 +501,16 @@ namespace Zenvatix.SimplSharp.GardaTra
         {
             try
             {
-            var processedMessages = message.Split(' ');
-            if (processedMessages[1].Contains("volume"))
+            var words = message.Split(' ');
+            if (words[1].Contains("volume"))
             {
-                this.SetSigOut(this.MasterVolume, ushort.Parse(processedMessages[2]));
+                this.SetSigOut(this.MasterVolume, ushort.Parse(words[2]));
                 return;
             }
 
-            if (processedMessages[1].Contains("mute"))
+            if (words[1].Contains("mute"))
             {
-                this.SetSigOut(this.MasterMuted, processedMessages[2].Trim() == "on");
+                this.SetSigOut(this.MasterMuted, words[2].Trim() == "on");
                 return;
             }
             }
@@ -524,33 +523,33 @@ namespace Zenvatix.SimplSharp.GardaTra
         private void ProcessInputOutputMessage(string message)
         {
             LogHelper.LogDebugIf(this.IsDebugEnabled(), "MineolaBridge", "ProcessInputOutputMessage", message);
-            string[] messages;
+            string[] words;
             try
             {
-                messages = message.Split(' ');
-                if (messages[1].Contains("OUT"))
+                words = message.Split(' ');
+                if (words[1].Contains("OUT"))
                 {
-                    if (messages[1].Contains("1/2"))
+                    if (words[1].Contains("1/2"))
                     {
-                        this.SetSigOut(this.OutputEqStereoDisplay, messages[5].Trim() == "on");
+                        this.SetSigOut(this.OutputEqStereoDisplay, words[5].Trim() == "on");
                         return;
                     }
 
-                    var output = ushort.Parse(messages[1].Substring(3));
-                    this.DisplayInputOutputMessage(output, false, messages);
+                    var output = ushort.Parse(words[1].Substring(3));
+                    this.DisplayInputOutputMessage(output, false, words);
                     return;
                 }
 
-                if (messages[1].Contains("IN"))
+                if (words[1].Contains("IN"))
                 {
-                    if (messages[1].Contains("1/2"))
+                    if (words[1].Contains("1/2"))
                     {
-                        this.SetSigOut(this.InputEqStereoDisplay, messages[5].Trim() == "on");
+                        this.SetSigOut(this.InputEqStereoDisplay, words[5].Trim() == "on");
                         return;
                     }
 
-                    var input = ushort.Parse(messages[1].Substring(2));
-                    this.DisplayInputOutputMessage(input, true, messages);
+                    var input = ushort.Parse(words[1].Substring(2));
+                    this.DisplayInputOutputMessage(input, true, words);
                 }
             }
             catch (Exception e)
@@ -559,19 +558,19 @@ namespace Zenvatix.SimplSharp.GardaTra
             }
         }
 
-        private void DisplayInputOutputMessage(ushort portIndex, bool isInput, string[] messages)
+        private void DisplayInputOutputMessage(ushort portIndex, bool isInput, string[] words)
         {
             ArrayDisplayDelegate sig = null;
             ushort value = 0;
-            switch (messages[2].Trim())
+            switch (words[2].Trim())
             {
                 case "mute:":
                     sig = isInput ? this.InputMutedDisplay : this.OutputMuteDisplay;
-                    value = (ushort)(messages[3].Trim() == "on" ? 1 : 0);
+                    value = (ushort)(words[3].Trim() == "on" ? 1 : 0);
                     break;
                 case "gain:":
                     sig = isInput ? this.InputGainDisplay : this.OutputGainDisplay;
-                    var gain = double.Parse(messages[3].Replace('+', ' ').Trim().TrimEnd('d', 'B', 'u', 'V'));
+                    var gain = double.Parse(words[3].Replace('+', ' ').Trim().TrimEnd('d', 'B', 'u', 'V'));
                     if (gain < 0)
                     {
                         value = (ushort)(ushort.MaxValue - (ushort)(gain * 10 * -1));
@@ -584,15 +583,15 @@ namespace Zenvatix.SimplSharp.GardaTra
                     break;
                 case "level:":
                     sig = this.OutputLevelDisplay;
-                    this.availableOutputLevels.TryGetValue(messages[3].Trim(), out value);
+                    this.availableOutputLevels.TryGetValue(words[3].Trim(), out value);
                     break;
                 case "phantom":
                     sig = this.InputPhantomPowerDisplay;
-                    value = (ushort)(messages[4].Trim() == "on" ? 1 : 0);
+                    value = (ushort)(words[4].Trim() == "on" ? 1 : 0);
                     break;
                 case "delay:":
                     sig = this.OutputDelayDisplay;
-                    var delay = messages[3].Trim().TrimEnd('m', 's');
+                    var delay = words[3].Trim().TrimEnd('m', 's');
                     value = ushort.Parse(delay);
                     break;
                 case "EQ ":
@@ -601,7 +600,7 @@ namespace Zenvatix.SimplSharp.GardaTra
                     return;
                 case "PEQ:":
                     sig = isInput ? this.InputEqPresetDisplay : this.OutputEqPresetDisplay;
-                    var preset = messages[3].Trim();
+                    var preset = words[3].Trim();
                     if (!this.presetTypes.TryGetValue(preset, out value))
                     {
                         LogHelper.LogError("MineolaBridge", "DisplayInputOutputMessage", "Unknown Preset Type received : {0}", preset);
@@ -609,7 +608,7 @@ namespace Zenvatix.SimplSharp.GardaTra
                     }
                     break;
                 default:
-                    LogHelper.LogError("MineolaBridge", "DisplayInputOutputMessage", "Unknown message format received: {0}", messages[2]);
+                    LogHelper.LogError("MineolaBridge", "DisplayInputOutputMessage", "Unknown message format received: {0}", words[2]);
                     return;
             }
 
@@ -618,14 +617,14 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         private void ProcessPowerMessage(string message)
         {
-            var processedMessage = message.Split(' ');
-            if (processedMessage.Length < 2)
+            var words = message.Split(' ');
+            if (words.Length < 2)
             {
                 LogHelper.LogError("MineolaBridge", "ProcessPowerMessage", "Invalid power message format: {0}", message);
                 return;
             }
 
-            var powerStatus = processedMessage[1].Trim() == "on";
+            var powerStatus = words[1].Trim() == "on";
             this.SetSigOut(this.PowerStatus, powerStatus);
             if (powerStatus && this.mineolaDevice != null)
             {
@@ -635,10 +634,9 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         private void SetSigOut(ArrayDisplayDelegate sig, ushort port, ushort value)
         {
-            var arraySig = sig;
-            if (arraySig != null)
+            if (sig != null)
             {
-                arraySig(port, value);
+                sig(port, value);
             }
         }
 
@@ -650,10 +648,9 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         private void SetSigOut(NumberDisplayDelegate sig, ushort value)
         {
-            var arraySig = sig;
-            if (arraySig != null)
+            if (sig != null)
             {
-                arraySig(value);
+                sig(value);
             }
         }
 
@@ -665,10 +662,9 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         private void SetSigOut(StringDisplayDelegate sig, string value)
         {
-            var arraySig = sig;
-            if (arraySig != null)
+            if (sig != null)
             {
-                arraySig((SimplSharpString)value);
+                sig(value);
             }
         }
         #endregion
@@ -721,7 +717,7 @@ namespace Zenvatix.SimplSharp.GardaTra
                 this.mineolaDevice.SetConnectionStateHandler((ValidityChangedHandler)Delegate.Remove(this.mineolaDevice.GetConnectionStateHandler(), new ValidityChangedHandler(this.SetConnectionState)));
                 this.mineolaDevice.SetMessageHandler((ErrorHandler)Delegate.Remove(this.mineolaDevice.GetMessageHandler(), new ErrorHandler(this.ProcessMessage)));
                 this.mineolaDevice.SetSendGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetSendGuard(), new ValidationCheck(this.isLicenced)));
-                this.mineolaDevice.SetReceiveGuard((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetReceiveGuard(), new ValidationCheck(this.isDebugging)));
+                this.mineolaDevice.SetDebugCheck((ValidationCheck)Delegate.Remove(this.mineolaDevice.GetDebugCheck(), new ValidationCheck(this.isDebugging)));
 
                 this.mineolaDevice.Dispose();
                 this.mineolaDevice = null;

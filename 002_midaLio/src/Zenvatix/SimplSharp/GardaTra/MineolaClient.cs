@@ -17,7 +17,7 @@ namespace Zenvatix.SimplSharp.GardaTra
         private bool isConnected;
         private readonly IPAddress ipAddress;
         private ValidityChangedHandler connectionCallback;
-        private ErrorHandler debugCallback;
+        private ErrorHandler messageCallback;
         private ValidationCheck licenceStateAction;
         private ValidationCheck debugStateCallback;
         private DateTime lastClientConnectAttemptTime = DateTime.MinValue;
@@ -37,12 +37,12 @@ namespace Zenvatix.SimplSharp.GardaTra
 
         internal ErrorHandler GetMessageHandler()
         {
-            return this.debugCallback;
+            return this.messageCallback;
         }
 
         internal void SetMessageHandler(ErrorHandler messageHandler)
         {
-            this.debugCallback = messageHandler;
+            this.messageCallback = messageHandler;
         }
 
         internal ValidationCheck GetSendGuard()
@@ -55,12 +55,12 @@ namespace Zenvatix.SimplSharp.GardaTra
             this.licenceStateAction = licenceState;
         }
 
-        internal ValidationCheck GetReceiveGuard()
+        internal ValidationCheck GetDebugCheck()
         {
             return this.debugStateCallback;
         }
 
-        internal void SetReceiveGuard(ValidationCheck debugState)
+        internal void SetDebugCheck(ValidationCheck debugState)
         {
             this.debugStateCallback = debugState;
         }
@@ -77,21 +77,19 @@ namespace Zenvatix.SimplSharp.GardaTra
             return state;
         }
 
-        private void Debug(ErrorHandler callback, string message)
+        private void OnMessage(ErrorHandler callback, string message)
         {
-            var messageCallback = callback;
-            if (messageCallback != null)
+            if (callback != null)
             {
-                messageCallback(message);
+                callback(message);
             }
         }
 
         private void OnConnected(ValidityChangedHandler callback, bool connected)
         {
-            var connectCallback = callback;
-            if (connectCallback != null)
+            if (callback != null)
             {
-                connectCallback(connected);
+                callback(connected);
             }
         }
         internal void Connect()
@@ -101,8 +99,8 @@ namespace Zenvatix.SimplSharp.GardaTra
                 this.Disconnect();
             }
 
-            var socket = new IPEndPoint(this.ipAddress, 23);
-            this.tcpClient = new TCPClient(socket, 8192);
+            var endPoint = new IPEndPoint(this.ipAddress, 23);
+            this.tcpClient = new TCPClient(endPoint, 8192);
 
             this.tcpClient.SocketStatusChange += this.OnSocketStatusChanged;
             this.tcpClient.ConnectToServerAsync(this.OnConnect);
@@ -137,8 +135,7 @@ namespace Zenvatix.SimplSharp.GardaTra
             {
                 if (bytesReceived > 0)
                 {
-                    var dataBytes = client.IncomingDataBuffer;
-                    message = Encoding.UTF8.GetString(dataBytes, 0, bytesReceived);
+                    message = Encoding.UTF8.GetString(client.IncomingDataBuffer, 0, bytesReceived);
                 }
             }
             catch (Exception e)
@@ -153,7 +150,7 @@ namespace Zenvatix.SimplSharp.GardaTra
 
             if (this.IsLicenced(this.GetSendGuard()))
             {
-                this.Debug(this.GetMessageHandler(), message);
+                this.OnMessage(this.GetMessageHandler(), message);
             }
         }
 
@@ -358,7 +355,7 @@ namespace Zenvatix.SimplSharp.GardaTra
             }
 
             value += "\r\n";
-            LogHelper.LogDebugIf(this.IsLicenced(this.GetReceiveGuard()), "MineolaClient", "SendCommand", value);
+            LogHelper.LogDebugIf(this.IsLicenced(this.GetDebugCheck()), "MineolaClient", "SendCommand", value);
             var messageBytes = Encoding.UTF8.GetBytes(value);
             if (this.isConnected && this.tcpClient != null)
             {
